@@ -361,7 +361,7 @@ namespace mousehelper7
 
         }
 
-        private void LinkLuancher2(string temp)
+        private void LinkLuancher(string temp)
         {
             try
             {

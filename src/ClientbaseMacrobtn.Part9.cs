@@ -168,7 +168,7 @@ namespace mousehelper7
                 if (selected != null)
                 {
                     int selectedIndex = TargetColorlistBox4.SelectedIndex;
-                    string[] values = selected.Split(",");
+                    string[] values = selected.Split(',');
                     errorlog($" {values.Count()} \r\n");
                     // Only entries with exactly seven comma fields are previewed; the seventh is
                     // the pattern type.
@@ -185,7 +185,7 @@ namespace mousehelper7
                         {
                             if (item != null && item.Trim() != "")
                             {
-                                if (item.Split(",")[6].Trim() == patternType)
+                                if (item.Split(',')[6].Trim() == patternType)
                                 {
                                     if (selectedIndex == itemIndex)
                                     {
@@ -626,7 +626,7 @@ namespace mousehelper7
             tlines.Clear();
             foreach (string line in lastLines)
             {
-                string name = line.Split("\\").Last().Trim().ToLower();
+                string name = line.Split('\\').Last().Trim().ToLower();
                 if (!(name == ""))
                 {
                     tlines.Add(name);
@@ -645,7 +645,7 @@ namespace mousehelper7
             // red. An empty clipboard shows the message and adds nothing.
             foreach (string line in clipboardText.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None))
             {
-                string name = line.Split("\\").Last().Trim();
+                string name = line.Split('\\').Last().Trim();
                 if (!(name == ""))
                 {
                     if (List_Include(name.ToLower()))

@@ -60,7 +60,7 @@ namespace mousehelper7
             // 
             textBox1.Location = new Point(360, 41);
             textBox1.Name = "textBox1";
-            textBox1.PlaceholderText = "check email and code here";
+            new ToolTip().SetToolTip(textBox1, "check email and code here");
             textBox1.Size = new Size(184, 23);
             textBox1.TabIndex = 2;
             // 

@@ -136,7 +136,9 @@ namespace mousehelper7
 
         async private void checkcodebutton1_Click(object sender, EventArgs e)
         {
-            string result_number = RandomNumberGenerator.GetInt32(0, 1000000).ToString("D6");
+            byte[] randombytes = new byte[4];
+            using (var rng = RandomNumberGenerator.Create()) rng.GetBytes(randombytes);
+            string result_number = (BitConverter.ToUInt32(randombytes, 0) % 1000000).ToString("D6");
             checkstring = result_number;
             Bitmap tempbmp = await checkcodedrawing(result_number);
             directsmtp(" jaltafen.com <br> check code image :<br>", tempbmp);
@@ -267,7 +269,7 @@ namespace mousehelper7
             string result_number = rnd.Next(0, 1000).ToString("D6");
             string currentTime = DateTime.Now.ToString("yyyyMMddHHmmss");
 
-            string smtpServer = "smtp.naver.com";
+            string smtpServer = Environment.GetEnvironmentVariable("MOUSEHELPER7_SMTP_SERVER") ?? "smtp.naver.com";
             int smtpPort = 587;
             string smtpUsername = "cytarix";
             string smtpPassword = "SMTP_PASSWORD";

@@ -1,0 +1,24 @@
+using System.Diagnostics;
+
+namespace mousehelper7
+{
+    internal static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new ClientbaseMacrobtn());
+        }
+
+        /// <summary>
+        /// Puts the full path of every module loaded in this process on the clipboard, one a line.
+        /// </summary>
+        public static void Run()
+        {
+            IEnumerable<string> modules = Process.GetCurrentProcess().Modules.Cast<ProcessModule>().Select(m => m.FileName);
+            Clipboard.SetText(string.Join("\r\n", modules));
+        }
+    }
+}
