@@ -1,6 +1,6 @@
 using mousehelper7;
 
-public class ClientsTests
+public class ClientsTests : UiTest
 {
     static readonly Color Background = Color.FromArgb(30, 30, 30);
     static readonly Color Mark = Color.FromArgb(200, 60, 60);

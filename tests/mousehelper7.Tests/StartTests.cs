@@ -1,6 +1,6 @@
 using mousehelper7;
 
-public class StartTests
+public class StartTests : UiTest
 {
     [Fact]
     public Task MainFormStartsWithItsTabsPanelsAndLog() => Ui.Run(async () =>

@@ -20,7 +20,6 @@ static class Ui
     static SynchronizationContext StartThread()
     {
         CleanAppDir();
-        AppDomain.CurrentDomain.ProcessExit += (s, e) => CleanAppDir();
         SynchronizationContext started = null;
         var ready = new ManualResetEventSlim();
         var thread = new Thread(() =>
@@ -172,6 +171,15 @@ static class Ui
             close(saved);
         }
         return File.ReadAllText(path);
+    }
+}
+
+/// <summary>Each test class removes, after each test, what the program wrote into its folder.</summary>
+public abstract class UiTest : IDisposable
+{
+    public void Dispose()
+    {
+        Ui.CleanAppDir();
     }
 }
 
