@@ -104,7 +104,7 @@ namespace mousehelper7
             // 
             // DeviceManaging
             // 
-            AutoScaleDimensions = new SizeF(7F, 15F);
+            AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(749, 419);
             Controls.Add(htmltextbutton2);

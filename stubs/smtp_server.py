@@ -3,8 +3,8 @@
 (smtp.naver.com:587), which can't be reached from here.
 
 It speaks what DeviceManaging.directsmtp sends: greeting, EHLO, STARTTLS, then TLS with a
-certificate that it makes for --host, EHLO, AUTH LOGIN, MAIL FROM, RCPT TO, DATA up to the line
-".", QUIT. Lines may end with "\r\n" or "\n", and a UTF-8 byte-order mark before the first
+certificate that it makes for --host (once, and keeps in the mail folder), EHLO, AUTH LOGIN,
+MAIL FROM, RCPT TO, DATA up to the line ".", QUIT. Lines may end with "\r\n" or "\n", and a UTF-8 byte-order mark before the first
 command is dropped. Each message is stored as a .eml file in the folder that it prints.
 Usage: python3 stubs/smtp_server.py [--host localhost] [--port 587] [--dir /tmp/mousehelper7-mail]
 The certificate is printed too; Mono trusts it after `cert-sync --user <certificate>`.
@@ -85,10 +85,11 @@ def main():
     args = parser.parse_args()
     os.makedirs(args.dir, exist_ok=True)
     cert, key = os.path.join(args.dir, "cert.pem"), os.path.join(args.dir, "key.pem")
-    subprocess.run(["openssl", "req", "-x509", "-newkey", "rsa:2048", "-nodes", "-days", "30",
-                    "-keyout", key, "-out", cert, "-subj", f"/CN={args.host}",
-                    "-addext", f"subjectAltName=DNS:{args.host}",
-                    "-addext", "basicConstraints=critical,CA:TRUE"], check=True, capture_output=True)
+    if not os.path.exists(cert):
+        subprocess.run(["openssl", "req", "-x509", "-newkey", "rsa:2048", "-nodes", "-days", "3650",
+                        "-keyout", key, "-out", cert, "-subj", f"/CN={args.host}",
+                        "-addext", f"subjectAltName=DNS:{args.host}",
+                        "-addext", "basicConstraints=critical,CA:TRUE"], check=True, capture_output=True)
     socketserver.ThreadingTCPServer.allow_reuse_address = True
     server = socketserver.ThreadingTCPServer(("127.0.0.1", args.port), Handler)
     server.daemon_threads = True
