@@ -3,7 +3,7 @@ using mousehelper7;
 public class ClientsTests : UiTest
 {
     static readonly Color Background = Color.FromArgb(30, 30, 30);
-    static readonly Color Mark = Color.FromArgb(200, 60, 60);
+    internal static readonly Color Mark = Color.FromArgb(200, 60, 60);
     // A "T" of five pixels whose top-left pixel is at (300, 300).
     static readonly Point[] Shape = { new Point(0, 0), new Point(1, 0), new Point(2, 0), new Point(1, 1), new Point(1, 2) };
 
@@ -25,7 +25,7 @@ public class ClientsTests : UiTest
     }
 
     /// <summary>The shape as the pattern editor holds it: 10-pixel cells and a green frame.</summary>
-    static Bitmap EditedPattern()
+    internal static Bitmap EditedPattern()
     {
         var pattern = new Bitmap(50, 50);
         foreach (Point p in Shape)
@@ -96,6 +96,12 @@ public class ClientsTests : UiTest
     {
         using var client = new Client(Picture(true));
         using ClientbaseMacrobtn form = await StartWithClientName();
+        Ui.Get<TextBox>(form, "clientbasenametxt").Text = "nosuchclient";
+        Ui.Get<Button>(form, "TestCapturebutton2").PerformClick();
+        await Ui.Until(() => Ui.Messages.Count > 0);
+        Assert.Equal(new[] { "no clients please putin client's name and get client button" }, Ui.TakeMessages());
+
+        Ui.Get<TextBox>(form, "clientbasenametxt").Text = Client.Name;
         Ui.Get<Button>(form, "TestCapturebutton2").PerformClick();
         await Ui.Until(() => Ui.Get<PictureBox>(form, "pictureBox1") != null);
         Assert.Equal($"{Client.Name},{client.Process.Id}", Ui.Get<ListBox>(form, "listBox3").Items[0]);
