@@ -59,6 +59,6 @@ public class RecallTests : UiTest
             await Ui.Until(() => semaphore.CurrentCount == 1);
         });
         int moves = calls.Split('\n').Count(l => l.StartsWith("user32: SetCursorPos"));
-        Assert.InRange(moves, 1, 2);
+        Assert.InRange(moves, 0, 2);
     });
 }

@@ -196,7 +196,24 @@ sealed class Client : IDisposable
         string path = Path.Combine(Path.GetTempPath(), $"client{Guid.NewGuid():N}.png");
         picture.Save(path, System.Drawing.Imaging.ImageFormat.Png);
         Process = Process.Start(new ProcessStartInfo("display", $"-borderwidth 0 -geometry +0+0 {path}") { UseShellExecute = false });
-        Thread.Sleep(1500);
+        var clock = Stopwatch.StartNew();
+        while (!Shows(picture) && clock.ElapsedMilliseconds < 10000)
+        {
+            Thread.Sleep(100);
+        }
+    }
+
+    /// <summary>Whether the screen shows the picture where the tests look: its corner and (300, 300).</summary>
+    static bool Shows(Bitmap picture)
+    {
+        using var screen = new Bitmap(picture.Width, picture.Height);
+        using (Graphics g = Graphics.FromImage(screen))
+        {
+            g.CopyFromScreen(0, 0, 0, 0, screen.Size);
+        }
+        return new[] { new Point(0, 0), new Point(300, 300) }
+            .Where(p => p.X < picture.Width && p.Y < picture.Height)
+            .All(p => (screen.GetPixel(p.X, p.Y).ToArgb() & 0xFFFFFF) == (picture.GetPixel(p.X, p.Y).ToArgb() & 0xFFFFFF));
     }
 
     public void Dispose()
