@@ -120,16 +120,6 @@ static class Ui
         return (T)owner.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
     }
 
-    public static void Set(object owner, string name, object value)
-    {
-        owner.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).SetValue(owner, value);
-    }
-
-    public static object Call(object owner, string name, params object[] args)
-    {
-        return owner.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
-    }
-
     /// <summary>Raises a control's event through its protected On... method, as a real event does.</summary>
     public static void Raise(Control control, string onEvent, EventArgs args)
     {
