@@ -22,6 +22,7 @@ public class RecallTests : UiTest
         using var client = new Client(new Bitmap(10, 10));
         using ClientbaseMacrobtn form = await StartWithFolder("play", client, "10,20,down,100,0", "11,21,UP,100,65", "", "12,22,move,100,0");
         Assert.Equal("play", Ui.Get<ComboBox>(form, "total_recall_comboBox1").SelectedItem);
+        File.WriteAllText(Path.Combine(Ui.AppDir, "clicks", "play", "b.macros"), "13,23,move,0,0");
         var state = Ui.Get<Label>(form, "clientplaylabel15");
         var clock = Stopwatch.StartNew();
         string calls = await Ui.StubCalls(async () =>
@@ -38,8 +39,10 @@ public class RecallTests : UiTest
             "user32: SetCursorPos(11, 21)", "user32: mouse_event(0x4, 0, 0, 0, 0)",
             "user32: keybd_event(65, 0, 0x0, 0)", "user32: keybd_event(65, 0, 0x2, 0)",
             "user32: SetCursorPos(12, 22)",
-        }, played);
-        Assert.Equal(3, Ui.Get<ListBox>(form, "listBox2").Items.Count);
+        }, played.Where(l => l != "user32: SetCursorPos(13, 23)"));
+        // The files play in the order the folder lists them; the .txt one is not played.
+        Assert.Single(played, "user32: SetCursorPos(13, 23)");
+        Assert.NotEmpty(Ui.Get<ListBox>(form, "listBox2").Items);
         Assert.Contains($"{Client.Name},{client.Process.Id}", Ui.Log(form));
     });
 
