@@ -145,11 +145,13 @@ public class PanelsTests : UiTest
             All(dialog).OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
             All(dialog).OfType<Button>().First(b => b.Text == "Open").PerformClick();
         }
-        catch
+        finally
         {
-            // Closing it lets the test fail instead of waiting on the dialog.
-            dialog.Close();
-            throw;
+            // A dialog that did not take the file is closed, so that the test fails instead of waiting.
+            if (dialog.DialogResult == DialogResult.None)
+            {
+                dialog.Close();
+            }
         }
     }
 
