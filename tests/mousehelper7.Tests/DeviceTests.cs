@@ -17,8 +17,7 @@ public class DeviceTests : UiTest
     [Fact]
     public Task DeviceWindowMailsTheCheckCodeAndConfirmsIt() => Ui.Run(async () =>
     {
-        using ClientbaseMacrobtn form = await Ui.Start();
-        Ui.Get<TabControl>(form, "tabControl1").SelectedTab = Ui.Get<TabPage>(form, "tabPage_login");
+        using ClientbaseMacrobtn form = await Ui.StartOnLogin();
         form.emailtxt.Text = "user@example.com";
         Ui.Get<Button>(form, "activateddevicemanagerbutton6").PerformClick();
         var device = Ui.Get<DeviceManaging>(form, "form2");

@@ -15,8 +15,7 @@ public class DllCheckTests : UiTest
     [Fact]
     public Task DllCheckListsModulesAndMarksOnlyNewOnesRed() => Ui.Run(async () =>
     {
-        using ClientbaseMacrobtn form = await Ui.Start();
-        Ui.Get<TabControl>(form, "tabControl1").SelectedTab = Ui.Get<TabPage>(form, "tabPage_login");
+        using ClientbaseMacrobtn form = await Ui.StartOnLogin();
         var box = Ui.Get<RichTextBox>(form, "loginpage_dllcheck_richTextBox5");
         var check = Ui.Get<Button>(form, "dllcheckbutton3");
 

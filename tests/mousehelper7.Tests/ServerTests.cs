@@ -2,13 +2,6 @@ using mousehelper7;
 
 public class ServerTests : UiTest
 {
-    static async Task<ClientbaseMacrobtn> StartOnLogin()
-    {
-        ClientbaseMacrobtn form = await Ui.Start();
-        Ui.Get<TabControl>(form, "tabControl1").SelectedTab = Ui.Get<TabPage>(form, "tabPage_login");
-        return form;
-    }
-
     [Fact]
     public Task StartUpReadsConfigAndAsksTheRegistryAndTheLicence() => Ui.Run(async () =>
     {
@@ -26,7 +19,7 @@ public class ServerTests : UiTest
     [Fact]
     public Task ActivateNeedsEmailAndCellThenTheLicenceRefuses() => Ui.Run(async () =>
     {
-        using ClientbaseMacrobtn form = await StartOnLogin();
+        using ClientbaseMacrobtn form = await Ui.StartOnLogin();
         form.realipaddrtxt.Text = "realip";
         form.emailtxt.Text = "";
         var activate = Ui.Get<Button>(form, "Activatebutton2");
@@ -57,7 +50,7 @@ public class ServerTests : UiTest
     [Fact]
     public Task PurchaseBuildsTheShopAddress() => Ui.Run(async () =>
     {
-        using ClientbaseMacrobtn form = await StartOnLogin();
+        using ClientbaseMacrobtn form = await Ui.StartOnLogin();
         form.emailtxt.Text = "user@example.com";
         form.cellltextBox11.Text = "010 1234";
         Ui.Get<Button>(form, "buyingwebbutton3").PerformClick();

@@ -115,6 +115,14 @@ static class Ui
         return form;
     }
 
+    /// <summary>Starts the form as Start does and shows its login tab.</summary>
+    public static async Task<ClientbaseMacrobtn> StartOnLogin()
+    {
+        ClientbaseMacrobtn form = await Start();
+        Get<TabControl>(form, "tabControl1").SelectedTab = Get<TabPage>(form, "tabPage_login");
+        return form;
+    }
+
     public static T Get<T>(object owner, string name)
     {
         return (T)owner.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
