@@ -12,8 +12,8 @@ namespace mousehelper7
         #region property
         /// <summary>
         /// Reads image columns from pictureBox1.Left up to pictureBox1.Left +
-        /// pictureBoxmouserect.Left, and rows likewise with Top. Each pixel is written shifted back
-        /// by those margins.
+        /// pictureBoxmouserect.Left, and rows likewise with Top. Each pixel is shifted back by those
+        /// margins and written as a multiple-by-multiple block.
         /// </summary>
         void targetpatternget()
         {
@@ -66,8 +66,8 @@ namespace mousehelper7
                     {
                         for (int my = 0; my < multiple; my++)
                         {
-                            int newx = pictureoriginx + mx - widthmargin;
-                            int newy = pictureoriginy + my - heightmargin;
+                            int newx = (pictureoriginx - widthmargin) * multiple + mx;
+                            int newy = (pictureoriginy - heightmargin) * multiple + my;
                             // Writes that fall outside the enlarged bitmap are dropped, because
                             // SetPixel would throw for them.
                             if (newx >= 0 && newx < croppedImage.Width && newy >= 0 && newy < croppedImage.Height)
@@ -78,6 +78,7 @@ namespace mousehelper7
                     }
                 }
             }
+            patternpictureBox3.Image?.Dispose();
             patternpictureBox3.Image = croppedImage;
             patternpictureBox3.Invalidate();
             checkpicturebox(orcl);
@@ -188,6 +189,7 @@ namespace mousehelper7
                     croppedImage.SetPixel(0, i, Color.Green);
                     croppedImage.SetPixel(w - 1, i, Color.Green);
                 }
+                patternpictureBox3.Image?.Dispose();
                 patternpictureBox3.Image = croppedImage;
                 patternpictureBox3.Invalidate();
                 checkpicturebox(orcl);
@@ -272,13 +274,11 @@ namespace mousehelper7
             try
             {
                 resourcecolorbutton3.ForeColor = Color.Red;
-                // The list entry is added before the pattern is built and stays there if building
-                // fails further down.
+                // The list entry is added with the pattern, so a failed build adds neither.
                 string targetcolorname = targetconfirmtextBox10.Text + ",resource";
-                TargetColorlistBox4.Items.Add(targetcolorname);
                 int multiple = 10;
                 int.TryParse(multipletextBox10.Text, out multiple);
-                var im = (Bitmap)patternpictureBox3.Image.Clone();
+                using var im = (Bitmap)patternpictureBox3.Image.Clone();
                 // Integer division drops a partial cell. A multiple of 0 throws
                 // DivideByZeroException, which the catch logs.
                 int gridWidth = im.Width / multiple;
@@ -294,8 +294,10 @@ namespace mousehelper7
                 {
                     for (int x = 0; x < gridWidth; x++)
                     {
-                        int xp = x * multiple;
-                        int yp = y * multiple;
+                        // Each cell is read at its centre, clear of the green frame on the image's
+                        // outer row and column.
+                        int xp = x * multiple + halfmult;
+                        int yp = y * multiple + halfmult;
                         if (xp >= 0 && yp >= 0 && xp <= imgw && yp <= imgh)
                         {
                             Color px = im.GetPixel(xp, yp);
@@ -341,6 +343,7 @@ namespace mousehelper7
                 resourcePattern.AddRange(keyPoints);
                 resourcePattern.AddRange(AdjustPoints(rePoints, desiredPoint.X, desiredPoint.Y));
                 resourcespatterns.Add(resourcePattern);
+                TargetColorlistBox4.Items.Add(targetcolorname);
                 resourcecolorbutton3.ForeColor = Color.Black;
             }
             catch (Exception ex)
@@ -355,10 +358,9 @@ namespace mousehelper7
             {
                 enemycolorbutton4.ForeColor = Color.Red;
                 string targetcolorname = targetconfirmtextBox10.Text + ",enemy";
-                TargetColorlistBox4.Items.Add(targetcolorname);
                 int multiple = 10;
                 int.TryParse(multipletextBox10.Text, out multiple);
-                var im = (Bitmap)patternpictureBox3.Image.Clone();
+                using var im = (Bitmap)patternpictureBox3.Image.Clone();
                 int gridWidth = im.Width / multiple;
                 int gridHeight = im.Height / multiple;
                 List<Point> rePoints = new List<Point>();
@@ -368,7 +370,7 @@ namespace mousehelper7
                 {
                     for (int x = 0; x < gridWidth; x++)
                     {
-                        Color px = im.GetPixel(x * multiple, y * multiple);
+                        Color px = im.GetPixel(x * multiple + multiple / 2, y * multiple + multiple / 2);
                         if (px != Color.Green && px.A != 0 && px.R != 0 && px.G != 0 && px.B != 0)
                         {
                             if (added)
@@ -400,6 +402,7 @@ namespace mousehelper7
                 errorlog($" {keyPoints[1].X},{keyPoints[1].Y} \r\n");
                 errorlog($" {keyPoints[2].X},{keyPoints[2].Y} \r\n");
                 targetpatterns.Add(enemyPatternPoints);
+                TargetColorlistBox4.Items.Add(targetcolorname);
                 enemycolorbutton4.ForeColor = Color.Black;
             }
             catch (Exception ex)
@@ -409,13 +412,24 @@ namespace mousehelper7
         }
 
         /// <summary>
-        /// Removes only the list entry; resourcespatterns and targetpatterns keep their entries.
+        /// Removes the list entry and its pattern: the Nth entry of a type stands for the Nth
+        /// pattern of that type, as in the preview.
         /// </summary>
         private void deletecolorbutton2_Click(object sender, EventArgs e)
         {
             if (TargetColorlistBox4.SelectedIndex < 0)
             {
                 return;
+            }
+            string patternType = TargetColorlistBox4.SelectedItem.ToString().Split(',').Last().Trim();
+            int typeIndex = TargetColorlistBox4.Items.Cast<string>().Take(TargetColorlistBox4.SelectedIndex).Count(item => item.Split(',').Last().Trim() == patternType);
+            if (patternType == "enemy" && targetpatterns.Count > typeIndex)
+            {
+                targetpatterns.RemoveAt(typeIndex);
+            }
+            else if (patternType == "resource" && resourcespatterns.Count > typeIndex)
+            {
+                resourcespatterns.RemoveAt(typeIndex);
             }
             TargetColorlistBox4.Items.RemoveAt(TargetColorlistBox4.SelectedIndex);
         }
@@ -444,7 +458,7 @@ namespace mousehelper7
                 testbool = true;
                 int multiple = 10;
                 int.TryParse(multipletextBox10.Text, out multiple);
-                var im = (Bitmap)patternpictureBox3.Image.Clone();
+                using var im = (Bitmap)patternpictureBox3.Image.Clone();
                 // (Width + 1) / multiple counts the cells; sampling at offset +1 inside each cell
                 // steps past the green frame at row and column 0.
                 int gridWidth = (im.Width + 1) / multiple;

@@ -80,8 +80,10 @@ namespace mousehelper7
 
                     patternpictureBox3.Invalidate();
 
-                    // Picking is one-shot; later clicks edit cells until the flag is set again.
+                    // Picking is one-shot; later clicks edit cells until the flag is set again. A
+                    // pick is no drag, so moves before the release erase nothing.
                     patternpickbool = false;
+                    patternpic3drag = false;
                     errorlog($"{Rmin},{Gmin},{Bmin} \r\n");
                     return;
                 }
@@ -121,6 +123,7 @@ namespace mousehelper7
                 }
 
                 Bitmap pickbitmap = (Bitmap)this.patternpictureBox3.Image.Clone();
+                this.patternpictureBox3.Image.Dispose();
                 this.patternpictureBox3.Image = null;
                 patternpictureBox3.Invalidate();
 
@@ -137,8 +140,10 @@ namespace mousehelper7
 
 
 
-                if (x0 < 0 || x0 > width || y0 < 0 || y0 > height)
+                // A click off the image puts the image back unchanged.
+                if (x0 < 0 || x0 >= width || y0 < 0 || y0 >= height)
                 {
+                    patternpictureBox3.Image = pickbitmap;
                     patternpic3drag = false;
                     return;
                 }
@@ -237,6 +242,7 @@ namespace mousehelper7
                     }
 
                     Bitmap pickbitmap = (Bitmap)this.patternpictureBox3.Image.Clone();
+                    this.patternpictureBox3.Image.Dispose();
                     this.patternpictureBox3.Image = null;
                     patternpictureBox3.Invalidate();
 

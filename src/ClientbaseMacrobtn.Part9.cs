@@ -226,7 +226,10 @@ namespace mousehelper7
                         int multiple = 10;
                         Invoke(new Action(() =>
                         {
-                            int.TryParse(multipletextBox10.Text, out multiple);
+                            if (!int.TryParse(multipletextBox10.Text, out multiple))
+                            {
+                                multiple = 10;
+                            }
                         }));
 
                         // The first three points are a header, not shape. Alpha is pointList[1].Y,
@@ -269,7 +272,7 @@ namespace mousehelper7
                                 {
                                     int px = scaledX + dx;
                                     int py = scaledY + dy;
-                                    if (px > 0 && py > 0 && px < width && py < height)
+                                    if (px >= 0 && py >= 0 && px < width && py < height)
                                     {
                                         newb.SetPixel(px, py, brush);
                                     }
@@ -281,9 +284,11 @@ namespace mousehelper7
                         {
                             // The picture box gets a copy, so it does not share the bitmap drawn
                             // here.
+                            patternpictureBox3.Image?.Dispose();
                             patternpictureBox3.Image = (Bitmap)newb.Clone();
                             patternpictureBox3.Invalidate();
                         }));
+                        newb.Dispose();
 
                         if (colordepthcomboBox1.SelectedIndex < 0)
                         {
@@ -421,6 +426,11 @@ namespace mousehelper7
                 clientplaylabel15.ForeColor = Color.Black;
                 clientplaybool = false;
                 playing = false;
+                return;
+            }
+            // With no playlist chosen there is nothing to play.
+            if (total_recall_comboBox1.SelectedItem == null)
+            {
                 return;
             }
             clientplaylabel15.Text = "●";

@@ -103,6 +103,8 @@ public class PanelsTests : UiTest
 
         Ui.Get<Button>(form, "targetcolorbutton2").PerformClick();
         Ui.Raise(editor, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 15, 15, 0));
+        // A pointer that moves a little before the pick's release erases nothing.
+        Ui.Raise(editor, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 16, 16, 0));
         Assert.Equal(ClientsTests.Mark.ToArgb(), At(15, 15).ToArgb());
         Assert.Equal(0, At(35, 35).A);
         Assert.Equal(0, At(0, 0).A);
@@ -116,6 +118,11 @@ public class PanelsTests : UiTest
         Assert.Equal(0, At(10, 19).A);
         Click(35, 35);
         Assert.Equal(ClientsTests.Mark.ToArgb(), At(30, 39).ToArgb());
+        // A click one pixel past the image's edge leaves the image in place.
+        Click(50, 15);
+        Assert.Equal(ClientsTests.Mark.ToArgb(), At(30, 39).ToArgb());
+        // A cell in the left column, under the green frame's edge, is painted and saved too.
+        Click(5, 25);
         Ui.Get<Button>(form, "notpickbutton3").PerformClick();
         Click(15, 15);
         Assert.Equal(Color.Black.ToArgb(), At(15, 15).ToArgb());
@@ -123,8 +130,8 @@ public class PanelsTests : UiTest
         var list = Ui.Get<ListBox>(form, "TargetColorlistBox4");
         Ui.Get<Button>(form, "resourcecolorbutton3").PerformClick();
         // The black cell is left out; the rest are offsets from the topmost, leftmost cell.
-        Assert.Equal(new[] { new Point(200, 60), new Point(60, 255), new Point(5, 0), new Point(0, 0), new Point(1, 0), new Point(0, 1), new Point(0, 2), new Point(1, 2) },
-            Ui.Get<List<List<Point>>>(form, "resourcespatterns").Single());
+        Point[] pattern = { new Point(200, 60), new Point(60, 255), new Point(5, 0), new Point(0, 0), new Point(1, 0), new Point(-2, 1), new Point(0, 1), new Point(0, 2), new Point(1, 2) };
+        Assert.Equal(pattern, Ui.Get<List<List<Point>>>(form, "resourcespatterns").Single());
         Ui.Get<Button>(form, "enemycolorbutton4").PerformClick();
         Assert.Equal(new[] { "1,200,60,60,255,5,resource", "1,200,60,60,255,5,enemy" }, list.Items.Cast<string>());
         Ui.Get<Button>(form, "deletecolorbutton2").PerformClick();
@@ -132,6 +139,9 @@ public class PanelsTests : UiTest
         list.SelectedIndex = 0;
         Ui.Get<Button>(form, "deletecolorbutton2").PerformClick();
         Assert.Equal(new[] { "1,200,60,60,255,5,enemy" }, list.Items.Cast<string>());
+        // The deleted entry's pattern goes with it; the other type's stays.
+        Assert.Empty(Ui.Get<List<List<Point>>>(form, "resourcespatterns"));
+        Assert.Equal(pattern, Ui.Get<List<List<Point>>>(form, "targetpatterns").Single());
     });
 
     /// <summary>Answers the open-file dialog as a user does: types the file name and presses Open.</summary>

@@ -24,6 +24,12 @@ public class RecallTests : UiTest
         Assert.Equal("play", Ui.Get<ComboBox>(form, "total_recall_comboBox1").SelectedItem);
         File.WriteAllText(Path.Combine(Ui.AppDir, "clicks", "play", "b.macros"), "13,23,move,0,0");
         var state = Ui.Get<Label>(form, "clientplaylabel15");
+        // With no playlist chosen the button starts nothing.
+        var playlists = Ui.Get<ComboBox>(form, "total_recall_comboBox1");
+        playlists.SelectedIndex = -1;
+        Ui.Get<Button>(form, "totalrecallbutton3").PerformClick();
+        Assert.Equal("○", state.Text);
+        playlists.SelectedIndex = 0;
         var clock = Stopwatch.StartNew();
         string calls = await Ui.StubCalls(async () =>
         {
