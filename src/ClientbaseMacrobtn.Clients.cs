@@ -12,8 +12,6 @@ namespace mousehelper7
     {
         const int SW_RESTORE = 9;
         static readonly IntPtr HWND_TOP = IntPtr.Zero;
-        // 13 is also Keys.Enter, which is what textBox10_KeyDown compares it with.
-        const int WH_KEYBOARD_LL = 13;
         const uint MOUSEEVENTF_LEFTDOWN = 0x0002;
         const uint MOUSEEVENTF_LEFTUP = 0x0004;
         const uint KEYEVENTF_KEYUP = 0x0002;

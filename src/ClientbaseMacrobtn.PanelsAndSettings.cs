@@ -178,7 +178,7 @@ namespace mousehelper7
                 //치환 색상
                 if (patternnotpickbool)
                 {
-                    transparent2 = Color.FromArgb(255, 0, 0, 0);
+                    transparent2 = Color.Black;
                 }
 
                 for (int dy = 0; dy < renderMultiple; dy++)
@@ -1198,7 +1198,7 @@ namespace mousehelper7
         {
             try
             {
-                if (e.KeyCode == (Keys)WH_KEYBOARD_LL)
+                if (e.KeyCode == Keys.Enter)
                 {
                     string temp = this.scheduletextBox10.Text;
 

@@ -366,7 +366,7 @@ namespace mousehelper7
         private bool resizeprocess(int pid)
         {
             IntPtr hWnd = Process.GetProcessById(pid).MainWindowHandle;
-            if (ShowWindow(hWnd, 9))
+            if (ShowWindow(hWnd, SW_RESTORE))
             {
                 errorlog("창을 복원했습니다.");
             }
@@ -767,12 +767,12 @@ namespace mousehelper7
                     if (moveX < 0)
                     {
                         SetCursorPos(locapoint01.X + locarect.Left, locapoint01.Y + locarect.Top);
-                        mouse_event(2u, 0, 0, 0u, 0);
+                        mouse_event(MOUSEEVENTF_LEFTDOWN, 0, 0, 0u, 0);
                     }
                     else
                     {
                         SetCursorPos(locapoint02.X + locarect.Left, locapoint02.Y + locarect.Top);
-                        mouse_event(2u, 0, 0, 0u, 0);
+                        mouse_event(MOUSEEVENTF_LEFTDOWN, 0, 0, 0u, 0);
                     }
                     // Re-read the cursor after the jump so the next pass measures only new
                     // movement, not the jump just made.
