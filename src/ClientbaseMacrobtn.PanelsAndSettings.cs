@@ -157,7 +157,7 @@ namespace mousehelper7
                 int startY = gridY * renderMultiple;
 
                
-                Color transparent2 = Color.FromArgb(0, 0, 0, 0);
+                Color paintcolor = Color.FromArgb(0, 0, 0, 0);
 
                 Color firstcolor = pickbitmap.GetPixel(x0, y0);
 
@@ -172,13 +172,13 @@ namespace mousehelper7
                     int.TryParse(labelcolorb.Text, out int b);
                     int.TryParse(labelcolora.Text, out int a);
                     //치환 대상 색상
-                    transparent2 = Color.FromArgb(a, r, g, b);
+                    paintcolor = Color.FromArgb(a, r, g, b);
                 }
 
                 //치환 색상
                 if (patternnotpickbool)
                 {
-                    transparent2 = Color.Black;
+                    paintcolor = Color.Black;
                 }
 
                 for (int dy = 0; dy < renderMultiple; dy++)
@@ -190,7 +190,7 @@ namespace mousehelper7
                         // This per-pixel check keeps a partial cell at the right or bottom edge
                         // inside the bitmap.
                         if (px >= 0 && px < width && py >= 0 && py < height)
-                            pickbitmap.SetPixel(px, py, transparent2);
+                            pickbitmap.SetPixel(px, py, paintcolor);
                     }
                 }
                 patternpictureBox3.Image = pickbitmap;
@@ -358,7 +358,7 @@ namespace mousehelper7
                     link = link + "\"&ad='" + file + "'\"";
                 }
 
-                LinkLuancher(link);
+                LinkLauncher(link);
             }
             catch (Exception ex)
             {
@@ -367,12 +367,12 @@ namespace mousehelper7
 
         }
 
-        private void LinkLuancher(string temp)
+        private void LinkLauncher(string url)
         {
             try
             {
                 // 셸을 통해 URL을 여는 명령
-                var startInfo = new System.Diagnostics.ProcessStartInfo(temp)
+                var startInfo = new System.Diagnostics.ProcessStartInfo(url)
                 {
                     UseShellExecute = true
                 };
@@ -591,7 +591,7 @@ namespace mousehelper7
 
         private async void TestCapturebutton2_Click(object sender, EventArgs e)
         {
-            await testtest();
+            await testcapture();
         }
 
         /// <summary>
@@ -774,23 +774,23 @@ namespace mousehelper7
 
             try
             {
-                string[] itempatterns1 = values.Split(new char[] { '&' }, StringSplitOptions.RemoveEmptyEntries);
-                foreach (string onepattern in itempatterns1)
+                string[] itempatterns = values.Split(new char[] { '&' }, StringSplitOptions.RemoveEmptyEntries);
+                foreach (string onepattern in itempatterns)
                 {
                     if (onepattern.Trim() != "")
                     {
                         // ",{X=1,Y=2},{X=3,Y=4}" splits on '}' into ",{X=1,Y=2", ",{X=3,Y=4" and a
                         // trailing empty part. Stripping ",{", "X=" and "Y=" then leaves "1,2".
-                        var tempvalues = onepattern.Split('}');
+                        var pointtexts = onepattern.Split('}');
 
                         List<Point> outlist = new List<Point>();
-                        foreach (string temp in tempvalues)
+                        foreach (string temp in pointtexts)
                         {
-                            var tempvalues2 = temp.Replace(",{", "").Replace("X=", "").Replace("Y=", "").Split(',');
+                            var coordinates = temp.Replace(",{", "").Replace("X=", "").Replace("Y=", "").Split(',');
 
                             // The && matters here. The trailing empty part has no second field,
                             // and parsing the first one fails before index 1 is read.
-                            if (int.TryParse(tempvalues2[0], out int posx) && int.TryParse(tempvalues2[1], out int posy))
+                            if (int.TryParse(coordinates[0], out int posx) && int.TryParse(coordinates[1], out int posy))
                             {
                                 outlist.Add(new Point(posx, posy));
                             }
@@ -815,10 +815,10 @@ namespace mousehelper7
                 // thread calls this.
                 this.Invoke(new Action(() =>
                 {
-                    string[] itempatterns1 = outvalues.Split(new char[] { '&' }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] itempatterns = outvalues.Split(new char[] { '&' }, StringSplitOptions.RemoveEmptyEntries);
 
                     targetsp.Items.Clear();
-                    foreach (string onepattern in itempatterns1)
+                    foreach (string onepattern in itempatterns)
                     {
                         if (onepattern.Trim() != "")
                         {
@@ -852,14 +852,14 @@ namespace mousehelper7
                     string[] itempatterns = outvalues.Split(new char[] { '&' }, StringSplitOptions.RemoveEmptyEntries);
                     foreach (string onepattern in itempatterns)
                     {
-                        var tempvalues = onepattern.Split('}');
+                        var pointtexts = onepattern.Split('}');
 
                         List<Point> outlist = new List<Point>();
-                        foreach (string temp in tempvalues)
+                        foreach (string temp in pointtexts)
                         {
-                            var tempvalues2 = temp.Replace(",{", "").Replace("X=", "").Replace("Y=", "").Split(',');
+                            var coordinates = temp.Replace(",{", "").Replace("X=", "").Replace("Y=", "").Split(',');
 
-                            if (int.TryParse(tempvalues2[0], out int posx) && int.TryParse(tempvalues2[1], out int posy))
+                            if (int.TryParse(coordinates[0], out int posx) && int.TryParse(coordinates[1], out int posy))
                             {
                                 outlist.Add(new Point(posx, posy));
                             }
@@ -889,9 +889,9 @@ namespace mousehelper7
                 {
                     loadfile($"{patternname}", out string outvalues);
 
-                    string[] itempatterns1 = outvalues.Split(new char[] { '&' }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] itempatterns = outvalues.Split(new char[] { '&' }, StringSplitOptions.RemoveEmptyEntries);
                     targetsp.Items.Clear();
-                    foreach (string onepattern in itempatterns1)
+                    foreach (string onepattern in itempatterns)
                     {
                         if (onepattern.Trim() != "")
                         {
@@ -935,16 +935,16 @@ namespace mousehelper7
         }
 
         /// <summary>
-        /// selectedPictureBox holds the grabbed Panel. startPointL is in panel coordinates, which
+        /// selectedPanel holds the grabbed Panel. startPointL is in panel coordinates, which
         /// move along with the panel, so it stays valid for the whole drag.
         /// </summary>
         private void panels_MouseDown(object sender, MouseEventArgs e)
         {
 
-            Panel pb = sender as Panel;
-            if (pb != null)
+            Panel panel = sender as Panel;
+            if (panel != null)
             {
-                selectedPictureBox = pb;
+                selectedPanel = panel;
                 startPointL = e.Location;  // Panel 기준 클릭 위치
                 isDragging = true;
 
@@ -955,11 +955,11 @@ namespace mousehelper7
         private void panels_MouseMove(object sender, MouseEventArgs e)
         {
 
-            if (isDragging && selectedPictureBox != null)
+            if (isDragging && selectedPanel != null)
             {
                 // Panel 위치에서 차이 계산하여 이동
-                selectedPictureBox.Left += e.X - startPointL.X;
-                selectedPictureBox.Top += e.Y - startPointL.Y;
+                selectedPanel.Left += e.X - startPointL.X;
+                selectedPanel.Top += e.Y - startPointL.Y;
                
             }
         }
@@ -967,11 +967,11 @@ namespace mousehelper7
         private void panels_MouseUp(object sender, MouseEventArgs e)
         {
             //맨앞으로 옴. 
-            if(selectedPictureBox != null)
-                selectedPictureBox.BringToFront();
+            if(selectedPanel != null)
+                selectedPanel.BringToFront();
 
             isDragging = false;
-            selectedPictureBox = null;
+            selectedPanel = null;
 
         }
 
@@ -1087,11 +1087,11 @@ namespace mousehelper7
         /// </summary>
         private void PanelsVisible_Click(object sender, EventArgs e)
         {
-            Button rr = sender as Button;
+            Button button = sender as Button;
 
-            if (rr != null && rr.Parent != null)
+            if (button != null && button.Parent != null)
             {
-                rr.Parent.Visible = false;
+                button.Parent.Visible = false;
             }
 
         }
@@ -1128,9 +1128,9 @@ namespace mousehelper7
                         {
                             // Lower-casing makes the match case-insensitive, so "A.TXT" is listed.
                             // Only file names are added, not full paths.
-                            string extention = System.IO.Path.GetExtension(file).ToLower();
+                            string extension = System.IO.Path.GetExtension(file).ToLower();
 
-                            if (Array.Exists(fileextension, ext => ext == extention))
+                            if (Array.Exists(fileextension, ext => ext == extension))
                             {
                                 string filename = System.IO.Path.GetFileName(file);
                                 targetsp.Items.Add(filename);
@@ -1182,11 +1182,11 @@ namespace mousehelper7
 
             if (System.IO.File.Exists(saveDirectory))
             {
-                string[] vlues = System.IO.File.ReadAllText(saveDirectory).ToString().Split('&');
+                string[] steps = System.IO.File.ReadAllText(saveDirectory).ToString().Split('&');
 
-                foreach (string vlue in vlues)
+                foreach (string step in steps)
                 {
-                    ScheduleSteplistBox4.Items.Add(vlue);
+                    ScheduleSteplistBox4.Items.Add(step);
                 }
 
             }
@@ -1247,11 +1247,11 @@ namespace mousehelper7
             {
                 // Items are comma-separated. The second field must be present and must parse as an
                 // int.
-                string[] temp = selectedclient.ToString().Split(',');
-                if (temp[0] != null)
+                string[] parts = selectedclient.ToString().Split(',');
+                if (parts[0] != null)
                 {
-                    richTextBox1.AppendText(temp[0].ToString() + " : " + temp[1].ToString() + "\r\n");
-                    clientcall(int.Parse(temp[1]));
+                    richTextBox1.AppendText(parts[0].ToString() + " : " + parts[1].ToString() + "\r\n");
+                    clientcall(int.Parse(parts[1]));
 
                 }
             }

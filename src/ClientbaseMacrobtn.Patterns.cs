@@ -18,8 +18,8 @@ namespace mousehelper7
         void targetpatternget()
         {
             int widthmargin = pictureBox1.Left, heightmargin = pictureBox1.Top;
-            checkpattern(orignalclientcap);
-            checkpicturebox(orignalclientcap);
+            checkpattern(originalclientcap);
+            checkpicturebox(originalclientcap);
             int targetx = 0;
             int.TryParse(targetxlabel16.Text, out targetx);
             int targety = 0;
@@ -56,12 +56,12 @@ namespace mousehelper7
             int h = croppedImage.Height;
             // Pixels are read from a clone of the displayed image, and that clone is what
             // checkpicturebox receives at the end.
-            Bitmap orcl = (Bitmap)pictureBox1.Image.Clone();
+            Bitmap displayclone = (Bitmap)pictureBox1.Image.Clone();
             for (int pictureoriginx = sx; pictureoriginx < ex; pictureoriginx++)
             {
                 for (int pictureoriginy = sy; pictureoriginy < ey; pictureoriginy++)
                 {
-                    Color px = orcl.GetPixel(pictureoriginx, pictureoriginy);
+                    Color px = displayclone.GetPixel(pictureoriginx, pictureoriginy);
                     for (int mx = 0; mx < multiple; mx++)
                     {
                         for (int my = 0; my < multiple; my++)
@@ -81,7 +81,7 @@ namespace mousehelper7
             patternpictureBox3.Image?.Dispose();
             patternpictureBox3.Image = croppedImage;
             patternpictureBox3.Invalidate();
-            checkpicturebox(orcl);
+            checkpicturebox(displayclone);
         }
         /// <summary>
         /// Finds the blob of privatecheckorangep containing the target point and whites it out on a
@@ -90,8 +90,8 @@ namespace mousehelper7
         /// </summary>
         void targetpatterngetold()
         {
-            checkpattern(orignalclientcap);
-            checkpicturebox(orignalclientcap);
+            checkpattern(originalclientcap);
+            checkpicturebox(originalclientcap);
             // Sorting by Y makes each blob start from its topmost point, so blobs come back
             // ordered by their top row.
             var allColoredPoints = privatecheckorangep.OrderBy(p => p.Y).ToList();
@@ -114,29 +114,29 @@ namespace mousehelper7
             int a = 0;
             int.TryParse(labelcolora.Text, out a);
             StringBuilder allpoints = new StringBuilder();
-            int inde = -1;
+            int blobindex = -1;
             // GetBlobs returns null after an exception, and iterating it then throws
             // NullReferenceException.
             foreach (List<Point> item in Blobs)
             {
                 if (item.Contains(new Point(targetx, targety)))
                 {
-                    inde = Blobs.IndexOf(item);
+                    blobindex = Blobs.IndexOf(item);
                     break;
                 }
             }
-            // inde stays -1 when no blob holds the exact target point. Nothing is drawn, but the
-            // result string is still written with -1.
-            if (inde != -1)
+            // blobindex stays -1 when no blob holds the exact target point. Nothing is drawn, but
+            // the result string is still written with -1.
+            if (blobindex != -1)
             {
-                Bitmap orcl = (Bitmap)pictureBox1.Image.Clone();
-                foreach (Point item3 in Blobs[inde])
+                Bitmap displayclone = (Bitmap)pictureBox1.Image.Clone();
+                foreach (Point point in Blobs[blobindex])
                 {
-                    orcl.SetPixel(item3.X, item3.Y, Color.White);
-                    allpoints.Append(item3.ToString());
+                    displayclone.SetPixel(point.X, point.Y, Color.White);
+                    allpoints.Append(point.ToString());
                 }
 
-                List<Point> adjustedpattern = AdjustPoints(Blobs[inde], Blobs[inde].Min(p => p.X), Blobs[inde].Min(p => p.Y));
+                List<Point> adjustedpattern = AdjustPoints(Blobs[blobindex], Blobs[blobindex].Min(p => p.X), Blobs[blobindex].Min(p => p.Y));
 
                 int minX = adjustedpattern.Min(p => p.X);
                 int maxX = adjustedpattern.Max(p => p.X);
@@ -155,14 +155,14 @@ namespace mousehelper7
                 Color c = Color.FromArgb(a, r, g, b);
                 int w = croppedImage.Width;
                 int h = croppedImage.Height;
-                foreach (var item3 in adjustedpattern)
+                foreach (var point in adjustedpattern)
                 {
                     for (int my = 0; my < multiple; my++)
                     {
                         for (int mx = 0; mx < multiple; mx++)
                         { 
-                        int newx = item3.X * multiple + mx;
-                        int newy = item3.Y * multiple + my;
+                        int newx = point.X * multiple + mx;
+                        int newy = point.Y * multiple + my;
                         if (newy >= 0 && newy < h && newx >= 0 && newx < w)
                         {
                             croppedImage.SetPixel(newx, newy, c);
@@ -192,12 +192,12 @@ namespace mousehelper7
                 patternpictureBox3.Image?.Dispose();
                 patternpictureBox3.Image = croppedImage;
                 patternpictureBox3.Invalidate();
-                checkpicturebox(orcl);
+                checkpicturebox(displayclone);
             }
             errorlog(allpoints.ToString());
             // The save buttons add ",resource" or ",enemy" to this text when they create a list
             // entry.
-            string result = $"{inde},{r},{g},{b},{a},{text}";
+            string result = $"{blobindex},{r},{g},{b},{a},{text}";
             targetconfirmtextBox10.Text = result;
         }
         /// <summary>
@@ -309,19 +309,20 @@ namespace mousehelper7
                                 if (added)
                                 {
                                     // An unset depth defaults to index 1 here, not index 0 as in
-                                    // the pattern builders. A non-numeric item leaves cdint at 0.
+                                    // the pattern builders. A non-numeric item leaves colordepth
+                                    // at 0.
                                     if (colordepthcomboBox1.SelectedIndex == -1)
                                     {
                                         colordepthcomboBox1.SelectedIndex = 1;
                                     }
-                                    int.TryParse(colordepthcomboBox1.Text, out var cdint);
+                                    int.TryParse(colordepthcomboBox1.Text, out var colordepth);
                                     // Header layout shared with enemy patterns and the test is
                                     // (R,G), (B,A), (colour depth, 0). It comes from the first
                                     // qualifying cell in row-major scan, which is also the anchor
                                     // cell.
                                     keyPoints.Add(new Point(px.R, px.G)); 
                                     keyPoints.Add(new Point(px.B, px.A));
-                                    keyPoints.Add(new Point(cdint, 0));
+                                    keyPoints.Add(new Point(colordepth, 0));
                                     added = false;
                                 }
                                 rePoints.Add(new Point(x, y));
@@ -379,10 +380,10 @@ namespace mousehelper7
                                 {
                                     colordepthcomboBox1.SelectedIndex = 1;
                                 }
-                                int.TryParse(colordepthcomboBox1.Text, out var cdint);
+                                int.TryParse(colordepthcomboBox1.Text, out var colordepth);
                                 keyPoints.Add(new Point(px.R, px.G));
                                 keyPoints.Add(new Point(px.B, px.A));
-                                keyPoints.Add(new Point(cdint, 0));
+                                keyPoints.Add(new Point(colordepth, 0));
                                 added = false;
                             }
                             rePoints.Add(new Point(x, y));
@@ -484,17 +485,17 @@ namespace mousehelper7
                 var minYPoints = rePoints.Where(p => p.Y == minY).ToList();
                 var minXOfMinYPoints = minYPoints.Min(p => p.X);
                 var desiredPoint = minYPoints.First(p => p.X == minXOfMinYPoints);
-                var trypix = im.GetPixel(desiredPoint.X * multiple+1, desiredPoint.Y * multiple+1);
-                errorlog($"=======================\r\n {desiredPoint.X},{desiredPoint.Y} {trypix.R},{trypix.G},{trypix.B},{trypix.A} \r\n=================\r\n");
+                var anchorcolor = im.GetPixel(desiredPoint.X * multiple+1, desiredPoint.Y * multiple+1);
+                errorlog($"=======================\r\n {desiredPoint.X},{desiredPoint.Y} {anchorcolor.R},{anchorcolor.G},{anchorcolor.B},{anchorcolor.A} \r\n=================\r\n");
                 List<Point> adjustedpattern = new List<Point>();
                 if (colordepthcomboBox1.SelectedIndex < 0)
                 {
                     colordepthcomboBox1.SelectedIndex = 1;
                 }
-                int.TryParse(colordepthcomboBox1.SelectedItem.ToString(), out var cdint);
-                adjustedpattern.Add(new Point(trypix.R, trypix.G));
-                adjustedpattern.Add(new Point(trypix.B, trypix.A));
-                adjustedpattern.Add(new Point(cdint, 0));
+                int.TryParse(colordepthcomboBox1.SelectedItem.ToString(), out var colordepth);
+                adjustedpattern.Add(new Point(anchorcolor.R, anchorcolor.G));
+                adjustedpattern.Add(new Point(anchorcolor.B, anchorcolor.A));
+                adjustedpattern.Add(new Point(colordepth, 0));
                 adjustedpattern.AddRange(AdjustPoints(rePoints, desiredPoint.X, desiredPoint.Y));
 
                 StringBuilder sb2 = new StringBuilder();
@@ -526,12 +527,12 @@ namespace mousehelper7
                 {
                     listBox3.SelectedIndex = 0;
                 }
-                // listBox3 items are read as "name,pid", and temp[1] must parse as an integer.
-                string[] temp = listBox3.SelectedItem.ToString().Split(',');
-                int clientpid = int.Parse(temp[1]);
+                // listBox3 items are read as "name,pid", and parts[1] must parse as an integer.
+                string[] parts = listBox3.SelectedItem.ToString().Split(',');
+                int clientpid = int.Parse(parts[1]);
                 
                 Bitmap cap = await CaptureClient(clientpid);
-                orignalclientcap = (Bitmap)cap.Clone();
+                originalclientcap = (Bitmap)cap.Clone();
                 checkpicturebox(cap);
 
                 // This value flips on every run, so consecutive tests pass alternating values to
@@ -549,7 +550,7 @@ namespace mousehelper7
                 {
                     testpatternaxistextBox10.Text = $"fail detected";
                 }
-                errorlog($"{temp[0]},{clientpid} \r\n");
+                errorlog($"{parts[0]},{clientpid} \r\n");
             }
             catch (Exception ex)
             {

@@ -143,7 +143,7 @@ namespace mousehelper7
             string query = $"\"&realip={realip}&email={email}&cell={cell}&program=mousehelper7\"";
             string url = "http://www.shop-vendor.example/index.php?ct=paying" + query;
             errorlog(url + "\r\n");
-            LinkLuancher(url);
+            LinkLauncher(url);
         }
 
         private void notpickbutton3_Click(object sender, EventArgs e)
@@ -235,12 +235,12 @@ namespace mousehelper7
                         // The first three points are a header, not shape. Alpha is pointList[1].Y,
                         // red pointList[0].X, green pointList[0].Y and blue pointList[1].X; only
                         // points from index 3 on are drawn.
-                        Color brush = Color.FromArgb(pointList[1].Y, pointList[0].X, pointList[0].Y, pointList[1].X);
+                        Color patterncolor = Color.FromArgb(pointList[1].Y, pointList[0].X, pointList[0].Y, pointList[1].X);
                         List<Point> newPointList = pointList.Skip(3).ToList();
                         errorlog(" pointList : " + pointList[0].X.ToString() + "," + pointList[0].Y.ToString() + "\r\n");
                         errorlog(" pointList : " + pointList[1].X.ToString() + "," + pointList[1].Y.ToString() + "\r\n");
                         errorlog(" pointList : " + pointList[2].X.ToString() + "," + pointList[2].Y.ToString() + "\r\n");
-                        errorlog(" brush : " + brush.R.ToString() + "," + brush.G.ToString() + "," + brush.B.ToString() + "," + brush.A.ToString() + ",\r\n");
+                        errorlog(" brush : " + patterncolor.R.ToString() + "," + patterncolor.G.ToString() + "," + patterncolor.B.ToString() + "," + patterncolor.A.ToString() + ",\r\n");
                         errorlog(" newPointList : " + newPointList.Count().ToString() + "\r\n");
 
                         // Shift the shape so its smallest X and Y become the origin of the
@@ -256,16 +256,16 @@ namespace mousehelper7
                         string pointsLog = string.Join(", ", pointTexts) + " multiple : " + multiple.ToString() + "\r\n";
                         errorlog(pointsLog + "  " + adjustedPoints.Count().ToString() + "\r\n");
 
-                        Bitmap newb = new Bitmap(maxX * multiple, maxY * multiple);
-                        int width = newb.Width;
-                        int height = newb.Height;
+                        Bitmap previewbitmap = new Bitmap(maxX * multiple, maxY * multiple);
+                        int width = previewbitmap.Width;
+                        int height = previewbitmap.Height;
                         // Each point becomes a multiple-by-multiple block whose top-left corner is
                         // at the scaled position.
                         foreach (Point point in adjustedPoints)
                         {
                             int scaledX = point.X * multiple;
                             int scaledY = point.Y * multiple;
-                            newb.SetPixel(scaledX, scaledY, brush);
+                            previewbitmap.SetPixel(scaledX, scaledY, patterncolor);
                             for (int dx = 0; dx < multiple; dx++)
                             {
                                 for (int dy = 0; dy < multiple; dy++)
@@ -274,7 +274,7 @@ namespace mousehelper7
                                     int py = scaledY + dy;
                                     if (px >= 0 && py >= 0 && px < width && py < height)
                                     {
-                                        newb.SetPixel(px, py, brush);
+                                        previewbitmap.SetPixel(px, py, patterncolor);
                                     }
                                 }
                             }
@@ -285,10 +285,10 @@ namespace mousehelper7
                             // The picture box gets a copy, so it does not share the bitmap drawn
                             // here.
                             patternpictureBox3.Image?.Dispose();
-                            patternpictureBox3.Image = (Bitmap)newb.Clone();
+                            patternpictureBox3.Image = (Bitmap)previewbitmap.Clone();
                             patternpictureBox3.Invalidate();
                         }));
-                        newb.Dispose();
+                        previewbitmap.Dispose();
 
                         if (colordepthcomboBox1.SelectedIndex < 0)
                         {
@@ -464,7 +464,7 @@ namespace mousehelper7
             errorlog(directory.FullName + "\r\n");
             // Files are taken in the order GetFiles returns them; they are not sorted here.
             string[] files = Directory.GetFiles(filePath, "*.*");
-            string[] validextentions = new string[] { ".macros", ".clicks" };
+            string[] validextensions = new string[] { ".macros", ".clicks" };
             int fileCount = files.Count();
             errorlog(fileCount.ToString() + "\r\n");
             listBox1.Items.Clear();
@@ -472,7 +472,7 @@ namespace mousehelper7
             int index = 0;
             foreach (string file in files)
             {
-                string extention = Path.GetExtension(file).ToLower();
+                string extension = Path.GetExtension(file).ToLower();
                 string filename = Path.GetFileName(file);
                 Invoke(new Action(() =>
                 {
@@ -481,7 +481,7 @@ namespace mousehelper7
                 }));
                 // index counts every file, including ones with other extensions. A start index of
                 // 2 therefore skips the first two files of any kind.
-                if (Array.Exists(validextentions, ext => ext == extention) && startindex <= index)
+                if (Array.Exists(validextensions, ext => ext == extension) && startindex <= index)
                 {
                     mouseEvents.Clear();
                     Invoke(new Action(() =>
@@ -508,10 +508,10 @@ namespace mousehelper7
                                 }
                                 MouseEvent mouseEvent = new MouseEvent(x, y, buttonState, delta, keyCode, extraValue);
                                 mouseEvents.Add(mouseEvent);
-                                string tetmp = $"{x},{y},{buttonState},{delta},{keyCode}";
+                                string eventline = $"{x},{y},{buttonState},{delta},{keyCode}";
                                 Invoke(new Action(() =>
                                 {
-                                    listBox2.Items.Add(tetmp);
+                                    listBox2.Items.Add(eventline);
                                 }));
                             }
                         }
@@ -746,12 +746,12 @@ namespace mousehelper7
         {
             // Only one device window exists at a time; a new one is made only after the old one is
             // disposed.
-            if (form2 == null || form2.IsDisposed)
+            if (devicemanagingform == null || devicemanagingform.IsDisposed)
             {
-                form2 = new DeviceManaging(this);
+                devicemanagingform = new DeviceManaging(this);
             }
-            form2.Show();
-            form2.BringToFront();
+            devicemanagingform.Show();
+            devicemanagingform.BringToFront();
         }
 
         private async void locathread()

@@ -15,12 +15,12 @@ namespace mousehelper7
 {
     public partial class DeviceManaging : Form
     {
-        ClientbaseMacrobtn _form1;
+        ClientbaseMacrobtn _mainform;
         string checkstring = "";
-        public DeviceManaging(ClientbaseMacrobtn form1)
+        public DeviceManaging(ClientbaseMacrobtn mainform)
         {
             InitializeComponent();
-            _form1 = form1;
+            _mainform = mainform;
         }
 
         private void DeviceManaging_Load(object sender, EventArgs e)
@@ -39,7 +39,7 @@ namespace mousehelper7
             MailMessage message = new MailMessage();
             message.From = new MailAddress("cytarix@naver.com");
             message.To.Add("recipient@domain.com");
-            message.Subject = _form1.emailtxt.Text;
+            message.Subject = _mainform.emailtxt.Text;
             message.Body = "Hello, this is a test email.";
 
             if (tempbmp != null)
@@ -75,7 +75,7 @@ namespace mousehelper7
             string mailbody = args;
             string senderEmail = "cytarix@naver.com";
             string senderName = "cytarix";
-            string recipientEmail = _form1.emailtxt.Text;
+            string recipientEmail = _mainform.emailtxt.Text;
             string recipientName = "Not Collected";
             string smtpServer = "smtp.naver.com";
             int smtpPort = 587;
@@ -211,14 +211,14 @@ namespace mousehelper7
                     }
                     SolidBrush yellowBrush = new SolidBrush(Color.Yellow);
                     randomcolor = rnd.Next(0, 70);
-                    string alaram = "check_your_email";
-                    string mailaddress = _form1.emailtxt.Text;
+                    string alarm = "check_your_email";
+                    string mailaddress = _mainform.emailtxt.Text;
                     float gap = 27;
-                    for (int i = 0; i < alaram.Length; i++)
+                    for (int i = 0; i < alarm.Length; i++)
                     {
                         Font letterFont = new Font("Gothic", 17);
                         Brush letterBrush = new SolidBrush(colors[(i + randomcolor) % colors.Length]);
-                        string letter = alaram[i].ToString();
+                        string letter = alarm[i].ToString();
                         SizeF letterSize = g.MeasureString(letter, letterFont);
                         g.DrawString(letter, letterFont, letterBrush, new PointF(gap, 30));
                         gap += (letterSize.Width - 7);
@@ -256,7 +256,7 @@ namespace mousehelper7
 <p>이것은 TCP 소켓으로 보낸 메일입니다.</p>
 <p>프로그램 인증을 위한 확인코드 전송입니다.</p>
 <p>프로그램 구매를 하셨다면.</p>
-<p>{_form1.emailtxt.Text} 주소로 24시간에 한대씩 인증 가능합니다..</p>
+<p>{_mainform.emailtxt.Text} 주소로 24시간에 한대씩 인증 가능합니다..</p>
 <p>네이버 상점을 통한 구매는 전화번호가 일치해야 구매인식이 됩니다.</p>
 <p>인증후에는 매크로 실행시마다 채크합니다.</p>
 <br><br><center><img src=""cid:image1"" width=277 height=177>
@@ -274,7 +274,7 @@ namespace mousehelper7
             string smtpUsername = "cytarix";
             string smtpPassword = "SMTP_PASSWORD";
             string senderEmail = "cytarix@naver.com";
-            string recipientEmail = _form1.emailtxt.Text.Replace("\r", "").Replace("\n", "");
+            string recipientEmail = _mainform.emailtxt.Text.Replace("\r", "").Replace("\n", "");
             string subject = "테스트 메일";
             string encodedSubject = Convert.ToBase64String(Encoding.UTF8.GetBytes(subject));
 
@@ -386,7 +386,7 @@ namespace mousehelper7
             if (checkstring == textBox1.Text.Trim() && checkstring.Trim() != "")
             {
                 AppendColoredText(" email confirm successed. \r\n 24 hours after can change machine. ", "#000000");
-                _form1.activecheck();
+                _mainform.activecheck();
                 Close();
             }
             else

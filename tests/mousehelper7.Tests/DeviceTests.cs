@@ -20,7 +20,7 @@ public class DeviceTests : UiTest
         using ClientbaseMacrobtn form = await Ui.StartOnLogin();
         form.emailtxt.Text = "user@example.com";
         Ui.Get<Button>(form, "activateddevicemanagerbutton6").PerformClick();
-        var device = Ui.Get<DeviceManaging>(form, "form2");
+        var device = Ui.Get<DeviceManaging>(form, "devicemanagingform");
         Assert.True(device.Visible);
         var shown = Ui.Get<PictureBox>(device, "pictureBox1");
         var log = Ui.Get<RichTextBox>(device, "richTextBox1");

@@ -10,7 +10,7 @@ public class StartTests : UiTest
         Assert.Equal(new[] { "Clients", "Config", "Login" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
         // Every control the code reads is made and placed; only the capture's picture waits for a capture.
         var controls = typeof(ClientbaseMacrobtn).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-            .Where(f => typeof(Control).IsAssignableFrom(f.FieldType) && !typeof(Form).IsAssignableFrom(f.FieldType) && f.Name != "pictureBox1" && f.Name != "selectedPictureBox");
+            .Where(f => typeof(Control).IsAssignableFrom(f.FieldType) && !typeof(Form).IsAssignableFrom(f.FieldType) && f.Name != "pictureBox1" && f.Name != "selectedPanel");
         Assert.All(controls, f => Assert.NotNull(((Control)f.GetValue(form))?.Parent));
         Assert.Null(Ui.Get<PictureBox>(form, "pictureBox1"));
         string log = Ui.Log(form);
