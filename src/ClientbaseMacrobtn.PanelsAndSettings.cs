@@ -55,7 +55,7 @@ namespace mousehelper7
 
                     // The layout is 1,R,G,B,A,depth. For colour (250,10,0,255) with depth 10 this
                     // gives "1,250,10,0,255,10".
-                    targetconfirmtextBox10.Text =  $"{1},{tempcolor.R},{tempcolor.G},{tempcolor.B},{tempcolor.A},{depth}";
+                    targetconfirmtextBox10.Text = $"1,{tempcolor.R},{tempcolor.G},{tempcolor.B},{tempcolor.A},{depth}";
 
                     colorpicrefresh();
                     int bitmapWidth = bitmap.Width;
@@ -343,7 +343,7 @@ namespace mousehelper7
                 // Substitutes characters in adlink: '-' becomes '?', '~' becomes '/', and '%'
                 // becomes '_'.
                 string link = "http://" + upgraderinstance.adlink.Replace("-", "?").Replace("~", "/").Replace("%", "_");
-                string file = upgraderinstance.currentFilePath.ToString();
+                string file = upgraderinstance.currentFilePath;
 
                 // Flattens the path into one query value: "C:\a b" becomes "C-%a_b".
                 file=file.Replace(" ", "_").Replace("/", "%").Replace("\\", "%").Replace(":", "-");
@@ -562,7 +562,7 @@ namespace mousehelper7
                     if (System.IO.File.Exists(settingsFilePath))
                     {
                         // 텍스트 파일의 내용을 읽어옴
-                        string settingsContent = System.IO.File.ReadAllText(settingsFilePath).ToString();
+                        string settingsContent = System.IO.File.ReadAllText(settingsFilePath);
 
                         outvalues = settingsContent;
 
@@ -616,8 +616,7 @@ namespace mousehelper7
                         sbvalues.Append("&");
                         foreach (var point in pattern)
                         {
-                            var tempPoint=new Point(point.X, point.Y);
-                            sbvalues.Append($",{tempPoint}");
+                            sbvalues.Append($",{point}");
                         }
 
                         errorlog("=======" + pattern.Count.ToString() + "\r\n");
@@ -637,8 +636,7 @@ namespace mousehelper7
                         sbvalues.Append("&");
                         foreach (var point in pattern)
                         {
-                            var tempPoint = new Point(point.X, point.Y);
-                            sbvalues.Append($",{tempPoint}");
+                            sbvalues.Append($",{point}");
                         }
                     }
                     catch (Exception ex)
@@ -679,7 +677,7 @@ namespace mousehelper7
                 string saveFilePath = $@"{executablePathlocal}\config\{patternname}";
                 if (System.IO.File.Exists(saveFilePath))
                 {
-                    string importedsetting = System.IO.File.ReadAllText($@"{executablePathlocal}\config\{patternname}").ToString();
+                    string importedsetting = System.IO.File.ReadAllText($@"{executablePathlocal}\config\{patternname}");
 
 
                     // The leading '!' makes the first part empty, so a file in this layout always
@@ -690,7 +688,7 @@ namespace mousehelper7
 
                     if (patternlist.Length == 4)
                     {
-                        errorlog(patternlist[1].ToString().ToString() + "\r\n");
+                        errorlog(patternlist[1] + "\r\n");
                         // Replaces the pattern lists wholesale; an empty section yields an empty
                         // list.
                         this.decodepatternlist(patternlist[1], out targetpatterns);
@@ -723,7 +721,7 @@ namespace mousehelper7
             // 유적 패턴
             foreach (var pattern in targetpatterns)
             {
-                string tempstring = $"{1}," +
+                string tempstring = "1," +
                     $"{pattern[0].X}," +
                     $"{pattern[0].Y}," +
                     $"{pattern[1].X}," +
@@ -737,7 +735,7 @@ namespace mousehelper7
             // 자원 패턴
             foreach (var pattern in resourcespatterns)
             {
-                string tempstring = $"{1}," +
+                string tempstring = "1," +
                     $"{pattern[0].X}," +
                     $"{pattern[0].Y}," +
                     $"{pattern[1].X}," +
@@ -751,7 +749,7 @@ namespace mousehelper7
             // angry 패턴
             foreach (var pattern in targetangrypatterns)
             {
-                string tempstring = $"{1}," +
+                string tempstring = "1," +
                     $"{pattern[0].X}," +
                     $"{pattern[0].Y}," +
                     $"{pattern[1].X}," +
@@ -1182,7 +1180,7 @@ namespace mousehelper7
 
             if (System.IO.File.Exists(saveDirectory))
             {
-                string[] steps = System.IO.File.ReadAllText(saveDirectory).ToString().Split('&');
+                string[] steps = System.IO.File.ReadAllText(saveDirectory).Split('&');
 
                 foreach (string step in steps)
                 {
@@ -1228,7 +1226,7 @@ namespace mousehelper7
             int index = this.ScheduleSteplistBox4.SelectedIndex;
 
             // Shows the index number, not the step text; this is -1 when the selection is cleared.
-            this.scheduletextBox10.Text = (index).ToString();
+            this.scheduletextBox10.Text = index.ToString();
         }
 
 
@@ -1247,10 +1245,10 @@ namespace mousehelper7
             {
                 // Items are comma-separated. The second field must be present and must parse as an
                 // int.
-                string[] parts = selectedclient.ToString().Split(',');
+                string[] parts = selectedclient.Split(',');
                 if (parts[0] != null)
                 {
-                    richTextBox1.AppendText(parts[0].ToString() + " : " + parts[1].ToString() + "\r\n");
+                    richTextBox1.AppendText(parts[0] + " : " + parts[1] + "\r\n");
                     clientcall(int.Parse(parts[1]));
 
                 }

@@ -167,8 +167,8 @@ namespace mousehelper7
                         {
                             croppedImage.SetPixel(newx, newy, c);
                             // The last row and column of every cell are painted red to form a
-                            // grid, so each cell's top-left pixel keeps colour c; the save buttons
-                            // sample that pixel.
+                            // grid. From a multiple of 3 up, the cell's centre, which the save
+                            // buttons sample, keeps colour c.
                             if (my == multiple-1 || mx == multiple-1)
                             {
                                 croppedImage.SetPixel(newx, newy, Color.Red);
@@ -538,8 +538,7 @@ namespace mousehelper7
                 // This value flips on every run, so consecutive tests pass alternating values to
                 // detectelite.
                 direction = !direction;
-                Point mousepoint = new Point(0, 0);
-                mousepoint = detectelite(cap, adjustedpattern, direction);
+                Point mousepoint = detectelite(cap, adjustedpattern, direction);
                 // Only a result with both coordinates non-zero counts as detected. Any point on
                 // row 0 or column 0 reports failure.
                 if (mousepoint.X != 0 && mousepoint.Y != 0)

@@ -44,13 +44,13 @@ namespace mousehelper7
                                 string[] values = line.Split(',');
                                 int x = int.Parse(values[0]);
                                 int y = int.Parse(values[1]);
-                                string buttonState = values[2].ToString();
+                                string buttonState = values[2];
                                 long delta = long.Parse(values[3]);
                                 int keyCode = int.Parse(values[4]);
                                 int extraValue = 0;
                                 if (values.Length > 5)
                                 {
-                                    int.TryParse(values[5].ToString(), out extraValue);
+                                    int.TryParse(values[5], out extraValue);
                                 }
                                 MouseEvent mouseEvent = new MouseEvent(x, y, buttonState, delta, keyCode, extraValue);
                                 attackmouseEvents.Add(mouseEvent);
@@ -98,13 +98,13 @@ namespace mousehelper7
                                 string[] values = line.Split(',');
                                 int x = int.Parse(values[0]);
                                 int y = int.Parse(values[1]);
-                                string buttonState = values[2].ToString();
+                                string buttonState = values[2];
                                 long delta = long.Parse(values[3]);
                                 int keyCode = int.Parse(values[4]);
                                 int extraValue = 0;
                                 if (values.Length > 5)
                                 {
-                                    int.TryParse(values[5].ToString(), out extraValue);
+                                    int.TryParse(values[5], out extraValue);
                                 }
                                 MouseEvent mouseEvent = new MouseEvent(x, y, buttonState, delta, keyCode, extraValue);
                                 harvestmouseEvents.Add(mouseEvent);
@@ -498,13 +498,13 @@ namespace mousehelper7
                                 string[] values = line.Split(',');
                                 int x = int.Parse(values[0]);
                                 int y = int.Parse(values[1]);
-                                string buttonState = values[2].ToString();
+                                string buttonState = values[2];
                                 long delta = long.Parse(values[3]);
                                 int keyCode = int.Parse(values[4]);
                                 int extraValue = 0;
                                 if (values.Length > 5)
                                 {
-                                    int.TryParse(values[5].ToString(), out extraValue);
+                                    int.TryParse(values[5], out extraValue);
                                 }
                                 MouseEvent mouseEvent = new MouseEvent(x, y, buttonState, delta, keyCode, extraValue);
                                 mouseEvents.Add(mouseEvent);
@@ -637,7 +637,7 @@ namespace mousehelper7
             foreach (string line in lastLines)
             {
                 string name = line.Split('\\').Last().Trim().ToLower();
-                if (!(name == ""))
+                if (name != "")
                 {
                     tlines.Add(name);
                 }
@@ -656,7 +656,7 @@ namespace mousehelper7
             foreach (string line in clipboardText.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None))
             {
                 string name = line.Split('\\').Last().Trim();
-                if (!(name == ""))
+                if (name != "")
                 {
                     if (List_Include(name.ToLower()))
                     {
@@ -762,7 +762,7 @@ namespace mousehelper7
             {
                 Point cursor = Cursor.Position;
                 int moveX = cursor.X - prevMouse.X;
-                if (Math.Abs(moveX) != 0)
+                if (moveX != 0)
                 {
                     if (moveX < 0)
                     {

@@ -49,7 +49,7 @@ namespace mousehelper7
                     tempbmp.Save(ms, ImageFormat.Png); // Or any other format
                     ms.Position = 0;
 
-                    Attachment attachment = new Attachment(ms, (string)("image" + currentTime + result_number + ".png"), "image/png"); // Or appropriate media type
+                    Attachment attachment = new Attachment(ms, "image" + currentTime + result_number + ".png", "image/png"); // Or appropriate media type
                     message.Attachments.Add(attachment);
                 }
             }
@@ -97,7 +97,7 @@ namespace mousehelper7
                     tempbmp.Save(ms, ImageFormat.Png); // Or any other format
                     ms.Position = 0;
 
-                    Attachment attachment = new Attachment(ms, (string)("image" + currentTime + result_number + ".png"), "image/png"); // Or appropriate media type
+                    Attachment attachment = new Attachment(ms, "image" + currentTime + result_number + ".png", "image/png"); // Or appropriate media type
                     message.Attachments.Add(attachment);
                 }
             }
@@ -111,12 +111,12 @@ namespace mousehelper7
             try
             {
                 smtp.Send(message);
-                AppendColoredText((string)("image" + currentTime + result_number + ".png") + " \r\n Email sent successfully.", "#87CEEB");
+                AppendColoredText("image" + currentTime + result_number + ".png" + " \r\n Email sent successfully.", "#87CEEB");
             }
             catch (Exception ex)
             {
                 // Handle exceptions (e.g., network errors, authentication issues)
-                AppendColoredText((string)("image" + currentTime + result_number + ".png") + " \r\n An error occurred while sending the email: " + ex.Message, "#FF0000");
+                AppendColoredText("image" + currentTime + result_number + ".png" + " \r\n An error occurred while sending the email: " + ex.Message, "#FF0000");
             }
         }
 
@@ -199,7 +199,7 @@ namespace mousehelper7
                         Brush letterBrush = new SolidBrush(colors[(i + randomcolor) % colors.Length]);
                         g.DrawString(letter, new Font("Gothic", 22), letterBrush, new PointF(32 + i * 17, 117));
                     }
-                    g.DrawString(author, new Font("Gothic", 22), new SolidBrush(Color.Wheat), new PointF(35 + 0, 87));
+                    g.DrawString(author, new Font("Gothic", 22), new SolidBrush(Color.Wheat), new PointF(35, 87));
                     g.DrawLines(cyanPen, points);
                 }
                 clientbmp = (Bitmap)bitmap.Clone();
